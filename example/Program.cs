@@ -4,7 +4,7 @@ using System.Reflection;
 using TelsaNex.Licensing.Data.Ui.Properties;
 
 namespace TelsaNex.Licensing.Data.Ui.Example {
-    // Prints every label and icon of the UI resources, as a tree view would take them for its nodes.
+    // Prints every label and every icon with its size, read through the resource class as a UI would.
     internal static class Program {
         private static void Main() {
             foreach (PropertyInfo property in typeof(Resources).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)) {
